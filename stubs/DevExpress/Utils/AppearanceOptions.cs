@@ -1,0 +1,8 @@
+// Stand-in for DevExpress: which settings of an AppearanceObject are used.
+namespace DevExpress.Utils
+{
+	public class AppearanceOptions
+	{
+		public bool UseFont { get; set; }
+	}
+}
