@@ -4,11 +4,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
-using DevExpress.XtraLayout;
 using DevExpress.XtraEditors;
-using DevExpress.XtraNavBar;
 using DevExpress.XtraTreeList;
-using DevExpress.XtraWizard;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
 using AIMS.Public.Data;
@@ -198,7 +195,7 @@ namespace AIMS.Info
 			result = Del(dr["sbicode"].ToString());
 			if (result)
 			{
-				Query();
+				ShowTree();
 			}
 			btnDel.Enabled = true;
 		}
