@@ -155,7 +155,6 @@ namespace AIMS.Info
 			if(edtName.Text.Trim().Length==0)
 			{
 				XtraMessageBox.Show("请输入类别名称！","提示",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
-				edtName.Focus();
 				return false;
 			}
 			Result result=SQL.SQLProc(sProcName,KeyParam(),
