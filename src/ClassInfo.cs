@@ -330,6 +330,9 @@ namespace AIMS.Info
 		{
 			string sSql;
 			Result result;
+			// An empty table leaves no node to list.
+			if(tl.FocusedNode==null)
+				return;
 			// Quotes are doubled because the code is pasted into SQL literals below.
 			string sCode=tl.FocusedNode.GetValue("clicode").ToString().Replace("'","''");
 			
@@ -355,13 +358,17 @@ namespace AIMS.Info
 
 		protected override bool Add()
 		{
-			ClassInfoAdd frm=new ClassInfoAdd(tl.FocusedNode.GetValue("clicode").ToString(),tl.FocusedNode.GetValue("cliname").ToString());
+			// With an empty table no node is focused, and the first category is added with no parent.
+			ClassInfoAdd frm=new ClassInfoAdd(Convert.ToString(tl.FocusedNode?.GetValue("clicode")),Convert.ToString(tl.FocusedNode?.GetValue("cliname")));
 			// Retry reopens a fresh dialog under the parent picked in the last one, so several
 			// categories can be added in a row; the tree is rebuilt once afterwards.
 			while(frm.ShowDialog()==DialogResult.Retry)
 			{
+				Form frmDone=frm;
 				frm=new ClassInfoAdd(frm.edtParent.Code,frm.edtParent.Text);
+				frmDone.Dispose();
 			}
+			frm.Dispose();
 			ShowTree();
 			return true;
 		}
@@ -372,11 +379,13 @@ namespace AIMS.Info
 			if(gv.FocusedRowHandle<0)
 				return false;
 			DataRowView drv=(DataRowView)gv.GetRow(gv.FocusedRowHandle);
-			ClassInfoMod frm=new ClassInfoMod(drv.Row);
-			if(frm.ShowDialog()==DialogResult.OK)
+			using(ClassInfoMod frm=new ClassInfoMod(drv.Row))
 			{
-				ShowTree();
-				return true;
+				if(frm.ShowDialog()==DialogResult.OK)
+				{
+					ShowTree();
+					return true;
+				}
 			}
 			return false;
 		}

@@ -99,6 +99,11 @@ namespace AIMS.Info
 
         protected override void Query() 
         {
+            // An empty category table leaves no node to list.
+            if (this.tl.FocusedNode == null)
+            {
+                return;
+            }
             // Doubling each single quote keeps a quote in the code inside the SQL string literal.
             string sClass = this.tl.FocusedNode.GetValue("clicode").ToString().Replace("'", "''");
             // t collects every descendant class of sClass (children, grandchildren and so on), and
@@ -142,14 +147,22 @@ namespace AIMS.Info
 
         protected override bool Add()
         {
+            // With an empty category table there is no category to put goods in.
+            if (this.tl.FocusedNode == null)
+            {
+                return false;
+            }
             GoodsInfoAdd gia = new GoodsInfoAdd(this.tl.FocusedNode.GetValue("clicode").ToString(), this.tl.FocusedNode.GetValue("cliname").ToString(), false);
             
             // Retry reopens a fresh add dialog with the last chosen class and TopMost setting. Any
             // other result ends the loop.
             while (gia.ShowDialog() == DialogResult.Retry)
             {
+                Form giaDone = gia;
                 gia = new GoodsInfoAdd(gia.edtClass.Code, gia.edtClass.Text, gia.TopMost);
+                giaDone.Dispose();
             }
+            gia.Dispose();
             return true ;
         }
         protected override bool Mod()
@@ -161,11 +174,12 @@ namespace AIMS.Info
             }
 
             DataRowView drvOrigin = (DataRowView)this.gv.GetRow(this.gv.FocusedRowHandle);
-            GoodsInfoMod gim = new GoodsInfoMod(drvOrigin.Row);
-            
-            if (gim.ShowDialog() == DialogResult.OK)
+            using (GoodsInfoMod gim = new GoodsInfoMod(drvOrigin.Row))
             {
-                return true;
+                if (gim.ShowDialog() == DialogResult.OK)
+                {
+                    return true;
+                }
             }
             return false;
 

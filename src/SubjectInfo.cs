@@ -80,8 +80,8 @@ namespace AIMS.Info
 		//结点焦点改变事件
 		private void tl_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
 		{
-			// Query reads tl.FocusedNode, so it must not run when no node has focus, for example
-			// while the nodes are being cleared.
+			// Query lists the focused node's accounts, so there is nothing to list when no node has
+			// focus, for example while the nodes are being cleared.
 			if (e.Node==null)
 				return;
 			
@@ -92,6 +92,10 @@ namespace AIMS.Info
 		protected override void Query()
 		{
 			string sqlstr;
+
+			// An empty table leaves no node to list.
+			if (tl.FocusedNode == null)
+				return;
 
 			// The self-join lists the focused account and its direct children. A row whose
 			// sbiparent matches no sbicode is left out. Direction 'D' and 'C' get display names,
@@ -126,13 +130,17 @@ namespace AIMS.Info
 		//新增
 		protected override bool Add()
 		{	
-			SubjectInfoAdd f = new SubjectInfoAdd(tl.FocusedNode.GetValue("sbicode").ToString(),tl.FocusedNode.GetValue("sbiname").ToString());
+			// With an empty table no node is focused, and the first account is added with no parent.
+			SubjectInfoAdd f = new SubjectInfoAdd(Convert.ToString(tl.FocusedNode?.GetValue("sbicode")),Convert.ToString(tl.FocusedNode?.GetValue("sbiname")));
 			// Retry reopens the dialog under the parent last chosen in it, so several accounts can
 			// be added in a row. The tree is rebuilt once, after the last dialog closes.
 			while (f.ShowDialog() == DialogResult.Retry)
 			{
+				Form fDone = f;
 				f = new SubjectInfoAdd(f.edtParent.Code,f.edtParent.Text);
+				fDone.Dispose();
 			}
+			f.Dispose();
 
 			ShowTree();
 
@@ -146,14 +154,16 @@ namespace AIMS.Info
 
 			DataRowView dr = (DataRowView)gv.GetRow(gv.FocusedRowHandle);
 			
-			SubjectInfoMod f = new SubjectInfoMod(dr.Row);
-			if (f.ShowDialog() == DialogResult.OK)
+			using (SubjectInfoMod f = new SubjectInfoMod(dr.Row))
 			{
-				ShowTree();
-				return true;
+				if (f.ShowDialog() == DialogResult.OK)
+				{
+					ShowTree();
+					return true;
+				}
+				else
+					return false;
 			}
-			else
-				return false;
 		}
 
 		//删除

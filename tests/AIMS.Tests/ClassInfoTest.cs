@@ -57,6 +57,23 @@ namespace AIMS.Tests
 		}
 
 		[Test]
+		public void FirstCategoryOfAnEmptyTableIsAddedAfterACancel()
+		{
+			Db("delete from classinfo");
+			ClassInfo frm = Open<ClassInfo>();
+			Answer(dlg => Press(dlg, "取消"));
+			Press(frm, "新增");
+			Answer(dlg =>
+			{
+				Find<TextEdit>(dlg, "edtName").Text = "食品";
+				Press(dlg, "确定");
+			});
+			Press(frm, "新增");
+			Assert.AreEqual("食品", Tree(frm));
+			Assert.AreEqual("01", DbValue("select clicode from classinfo"));
+		}
+
+		[Test]
 		public void DoubleClickModifiesTheRowAndLeavesTheButtons()
 		{
 			ClassInfo frm = Open<ClassInfo>();

@@ -56,6 +56,18 @@ namespace AIMS.Tests
 		}
 
 		[Test]
+		public void AddAndQueryTextDoNothingWithoutCategories()
+		{
+			Db("delete from classinfo");
+			GoodsInfo frm = Open<GoodsInfo>();
+			Assert.DoesNotThrow(() =>
+			{
+				Press(frm, "新增");
+				Find<ButtonEdit>(frm, "edtQuery").Text = "sg";
+			});
+		}
+
+		[Test]
 		public void ModifyChangesThePriceAndMovesTheGoods()
 		{
 			GoodsInfo frm = Open<GoodsInfo>();

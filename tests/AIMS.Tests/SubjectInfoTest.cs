@@ -49,6 +49,24 @@ namespace AIMS.Tests
 		}
 
 		[Test]
+		public void FirstSubjectOfAnEmptyTableIsAddedAfterACancel()
+		{
+			Db("delete from subjectinfo");
+			SubjectInfo frm = Open<SubjectInfo>();
+			Answer(dlg => Press(dlg, "取消"));
+			Press(frm, "新增");
+			Answer(dlg =>
+			{
+				Find<TextEdit>(dlg, "edtUserCode").Text = "1001";
+				Find<TextEdit>(dlg, "edtName").Text = "现金";
+				Press(dlg, "确定");
+			});
+			Press(frm, "新增");
+			Assert.AreEqual("现金", Tree(frm));
+			Assert.AreEqual("01", DbValue("select sbicode from subjectinfo"));
+		}
+
+		[Test]
 		public void ModifyChangesTheDirection()
 		{
 			SubjectInfo frm = Open<SubjectInfo>();
