@@ -70,7 +70,7 @@ namespace AIMS.Info
             if (!ret.Ret)
             {
                 XtraMessageBox.Show(ret.Message,"错误",MessageBoxButtons.OK,MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
-                return;;
+                return;
             }
 
             // Removes the placeholder nodes set up by the designer and any nodes from an earlier
