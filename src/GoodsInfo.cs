@@ -188,13 +188,13 @@ namespace AIMS.Info
         protected override bool Del(string sCode)
         {
  
-            string sqlQuery = "sp_goodsinfo_del";
+            string sProcName = "sp_goodsinfo_del";
             // The operator code is passed along with the goods code.
             ProcParam[] procparam = new ProcParam[]{
                                                         new ProcParam("@gdicode",SqlDbType.VarChar, sCode),
                                                         new ProcParam("@opercode",SqlDbType.VarChar, Global.sOpiCode)
                                                    };
-            Result ret = SQL.SQLProc(sqlQuery, procparam);
+            Result ret = SQL.SQLProc(sProcName, procparam);
             if (!ret.Ret)
             {
                 XtraMessageBox.Show(ret.Message,"错误",MessageBoxButtons.OK,MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1);
