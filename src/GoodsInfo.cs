@@ -207,7 +207,7 @@ namespace AIMS.Info
       
         private void btnDel_Click(object sender, System.EventArgs e)
         {
-            bool treturn;
+            bool bRet;
             DataRowView drvOrigin;
 
             if (this.gv.FocusedRowHandle < 0)
@@ -226,15 +226,11 @@ namespace AIMS.Info
             // the result.
             this.btnDel.Enabled = false;
 
-
-            treturn = false;
-
-
             drvOrigin = (DataRowView)this.gv.GetRow(this.gv.FocusedRowHandle);
-            treturn = Del(drvOrigin["gdicode"].ToString());
+            bRet = Del(drvOrigin["gdicode"].ToString());
 
             // The list is reloaded only when the delete succeeds.
-            if (treturn)
+            if (bRet)
             {
                 this.Query();
             }
