@@ -63,8 +63,7 @@ namespace AIMS.Tests
 		// Clicks the visible button with this text.
 		protected static void Press(Control parent, string text)
 		{
-			Button button = Buttons(parent).Single(b => b.Text == text && b.Visible);
-			button.PerformClick();
+			Buttons(parent).Single(b => b.Text == text && b.Visible).PerformClick();
 		}
 
 		private static Button[] Buttons(Control parent)
